@@ -23,14 +23,14 @@ namespace Tests
 			CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 			StringWriter output = new StringWriter();
 			Console.SetOut(output);
-			string[] bars = { "2026-12-01 09:30;1500", "2026-12-01 09:31;1200" };
+			string[] bars = { "2026-12-01 09:30;1500", "2026-12-01 09:31;1200", "2026-12-01 09:32;900" };
 
-			new VolumeOutput().Load("ES 12-26", bars);
+			new VolumeOutput().Load("ES 12-26", bars[..2]);
 			new VolumeOutput().Load("ES 12-26", bars);
 
 			string lines = "12/01/2026;09:30;1500\n12/01/2026;09:31;1200\n";
-			Assert.Equal(lines + lines, output.ToString());
-			Assert.Equal(lines + lines, File.ReadAllText(home + "/Documents/Volume Data/ES 12-26/volumeData.txt"));
+			Assert.Equal(lines + lines + "12/01/2026;09:32;900\n", output.ToString());
+			Assert.Equal(lines + "12/01/2026;09:32;900\n", File.ReadAllText(home + "/Documents/Volume Data/ES 12-26/volumeData.txt"));
 		}
 
 		[Fact]

@@ -1,5 +1,6 @@
 #region Using declarations
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using SharpDX;
@@ -43,6 +44,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 				// Creates the instrument's folder before any bar is processed, since AppendAllText
 				// creates the file but not missing folders.
 				Directory.CreateDirectory(Ruta);
+				savedLines = new HashSet<string>(File.Exists(pathVolume) ? File.ReadAllLines(pathVolume) : new string[0]);
 			}
 		}
 
@@ -55,9 +57,9 @@ namespace NinjaTrader.NinjaScript.Indicators
 			
 			volumeData = Time[0].ToShortDateString() +";"+ Time[0].ToShortTimeString() +";"+ Volume[0] +"\n";
 			
-			// Appends on every bar, so reloading the chart writes the same historical bars into
-			// the file again.
-			File.AppendAllText(pathVolume , volumeData);
+			// Skips lines the file held at DataLoaded, so a reload doesn't append old bars again.
+			if (!savedLines.Contains(volumeData.TrimEnd('\n')))
+				File.AppendAllText(pathVolume , volumeData);
 		}
 		
 		/// <summary>
@@ -66,5 +68,6 @@ namespace NinjaTrader.NinjaScript.Indicators
 		/// </summary>
 		private string Ruta => Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/Volume Data/"+ Instrument.FullName;
 		private string pathVolume => Ruta + "/volumeData.txt";
+		private HashSet<string> savedLines;
 	}
 }
